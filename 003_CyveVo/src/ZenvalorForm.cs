@@ -437,6 +437,18 @@ namespace CyveVo
             zForm.Controls.Add(listView);
             return listView;
         }
+        public ListBox AddListBox()
+        {
+            ListBox listBox = new ListBox();
+            zForm.Controls.Add(listBox);
+            return listBox;
+        }
+        public GroupBox AddGroupBox()
+        {
+            GroupBox groupBox = new GroupBox();
+            zForm.Controls.Add(groupBox);
+            return groupBox;
+        }
         public PictureBox AddPictureBox()
         {
             PictureBox pictureBox = new PictureBox();
@@ -469,6 +481,9 @@ namespace CyveVo
         public TabControl AddTabControl(Control itemToPanel1, Control itemToPanel2)
         {
             TabControl tabControl = new TabControl();
+            tabControl.Controls.Add(AddTabPage(new Control[] { itemToPanel1 }));
+            tabControl.Controls.Add(AddTabPage(new Control[] { itemToPanel2 }));
+            zForm.Controls.Add(tabControl);
             return tabControl;
         }
         /// <summary>

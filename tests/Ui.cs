@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The forms share Mono's one window system, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Drives the programs' windows as a user would: their own controls, and the dialogs they open.
+/// </summary>
+static class Ui
+{
+    public static readonly string Root = FindRoot();
+    public static readonly string Stubs = Path.Combine(Root, "stubs");
+
+    static string FindRoot()
+    {
+        var dir = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(dir, "stubs")))
+        {
+            dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+        }
+        return dir;
+    }
+
+    /// <summary>A control or field of a form, by its name in the form's code.</summary>
+    public static T Get<T>(object form, string name)
+    {
+        var type = form.GetType();
+        while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+        {
+            type = type.BaseType;
+        }
+        return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+    }
+
+    public static string NewFolder()
+    {
+        var path = Path.Combine(Path.GetTempPath(), "ui-test-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(path);
+        return path;
+    }
+
+    /// <summary>The texts of the message boxes that Run closed.</summary>
+    public static readonly List<string> Messages = new List<string>();
+
+    /// <summary>
+    /// Runs act; each window that it opens is handed in turn to the next answer, which closes it.
+    /// A window beyond the answers is closed too. Returns how many windows opened.
+    /// </summary>
+    public static int Run(Action act, params Action<Form>[] answers)
+    {
+        var seen = Application.OpenForms.Cast<Form>().ToList();
+        var opened = 0;
+        Messages.Clear();
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => !seen.Contains(form) && form.Visible);
+            if (dialog == null)
+            {
+                return;
+            }
+            seen.Add(dialog);
+            try
+            {
+                if (opened < answers.Length)
+                {
+                    answers[opened](dialog);
+                }
+            }
+            finally
+            {
+                opened++;
+                if (dialog.Visible && dialog.DialogResult == DialogResult.None)
+                {
+                    dialog.Close();
+                }
+            }
+        };
+        timer.Start();
+        try
+        {
+            act();
+        }
+        finally
+        {
+            timer.Stop();
+        }
+        return opened;
+    }
+
+    /// <summary>Closes a message box and keeps its text in Messages.</summary>
+    public static void Box(Form box)
+    {
+        Messages.Add(Get<string>(box, "msgbox_text"));
+        box.Close();
+    }
+
+    /// <summary>Answers a folder dialog with folder, or cancels it when folder is null.</summary>
+    public static Action<Form> Folder(string folder)
+    {
+        return dialog =>
+        {
+            if (folder != null)
+            {
+                Get<FolderBrowserDialog>(dialog, "owner").SelectedPath = folder;
+            }
+            dialog.DialogResult = folder == null ? DialogResult.Cancel : DialogResult.OK;
+        };
+    }
+}
