@@ -50,7 +50,7 @@ static class Ui
     public static readonly List<string> Messages = new List<string>();
 
     /// <summary>
-    /// Runs act; each window that it opens is handed in turn to the next answer, which closes it.
+    /// Runs act; each modal window that it opens is handed in turn to the next answer, which closes it.
     /// A window beyond the answers is closed too. Returns how many windows opened.
     /// </summary>
     public static int Run(Action act, params Action<Form>[] answers)
@@ -61,7 +61,7 @@ static class Ui
         var timer = new Timer { Interval = 100 };
         timer.Tick += delegate
         {
-            var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => !seen.Contains(form) && form.Visible);
+            var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => !seen.Contains(form) && form.Visible && form.Modal);
             if (dialog == null)
             {
                 return;

@@ -6,12 +6,20 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
+using System.Configuration;
+using System.Xml.Linq;
+using System.Xml.XPath;
+using OpenQA.Selenium.Appium;
+using OpenQA.Selenium.Appium.Android;
 
 namespace XpathAppHelper
 {
     public partial class XPath_Helper_Form : Form
     {
         protected string nameDevice = string.Empty;
+        // The screen open in the tree, and the tree node of each of its elements.
+        private XDocument xmlScreen;
+        private Dictionary<XElement, TreeNode> treeNodes = new Dictionary<XElement, TreeNode>();
 
         public XPath_Helper_Form()
         {
@@ -49,6 +57,7 @@ namespace XpathAppHelper
                 // Keeps only the first space-separated token, so "ABC123 device" becomes "ABC123".
                 nameDevice = nameDevice.Split(' ')[0];
                 label_SaveInfo.Text = "Click the Save button";
+                label_ConnectStatus.Text = "Device: " + nameDevice;
                 // Save is disabled in Load and is enabled only after a device passes the check
                 // above.
                 button_Save.Enabled = true;
@@ -57,7 +66,36 @@ namespace XpathAppHelper
 
         private void button_CreateXpath_Click(object sender, EventArgs e)
         {
+            var element = (XElement)treeView_Full.SelectedNode.Tag;
+            var nameElement = element.Name.LocalName;
+            var conditions = new List<string>();
+            foreach (DataGridViewRow row in dataGridView_Attributes.Rows)
+            {
+                var name = row.Cells[1].Value;
+                var value = row.Cells[2].Value;
+                // "-" leaves the attribute out; "*" also puts * in place of the element name.
+                switch (row.Cells[0].Value?.ToString())
+                {
+                    case "and":
+                        conditions.Add($"@{name}='{value}'");
+                        break;
 
+                    case "contains":
+                        conditions.Add($"contains(@{name},'{value}')");
+                        break;
+
+                    case "*":
+                        conditions.Add($"@{name}='{value}'");
+                        nameElement = "*";
+                        break;
+                }
+            }
+            var xpath = "//" + nameElement;
+            if (conditions.Count > 0)
+            {
+                xpath += "[" + string.Join(" and ", conditions) + "]";
+            }
+            dataGridView_XPath.Rows.Add(xmlScreen.XPathSelectElements(xpath).Count(), xpath);
         }
 
         private void button_Expand_Click(object sender, EventArgs e)
@@ -84,6 +122,7 @@ namespace XpathAppHelper
             }
             // On Cancel, pathSave is unchanged and the label is rewritten with the same path.
             label_ResultDir.Text = pathSave;
+            ShowScreens();
         }
 
         private void button_Save_Click(object sender, EventArgs e)
@@ -97,17 +136,100 @@ namespace XpathAppHelper
             {
                 nameScreenXml = textBox_FileName.Text;
             }
+            if (string.IsNullOrEmpty(nameScreenXml))
+            {
+                nameScreenXml = DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
+            }
+            var xmlPath = Path.Combine(pathSave, nameScreenXml + ".xml");
+            var pngPath = Path.Combine(pathSave, nameScreenXml + ".png");
+
+            try
+            {
+                if (connect == "adb")
+                {
+                    RunAdb($"-s {nameDevice} shell uiautomator dump /sdcard/window_dump.xml");
+                    RunAdb($"-s {nameDevice} pull /sdcard/window_dump.xml \"{xmlPath}\"");
+                    RunAdb($"-s {nameDevice} shell screencap -p /sdcard/screen.png");
+                    RunAdb($"-s {nameDevice} pull /sdcard/screen.png \"{pngPath}\"");
+                    // uiautomator names every element "node"; each is named by its class, as in
+                    // Appium's page source.
+                    var dump = XDocument.Load(xmlPath);
+                    foreach (var node in dump.Descendants("node").ToList())
+                    {
+                        node.Name = node.Attribute("class").Value;
+                    }
+                    dump.Save(xmlPath);
+                }
+                else
+                {
+                    url = ConfigurationManager.AppSettings["AppiumUrl"];
+                    var options = new AppiumOptions();
+                    options.PlatformName = "Android";
+                    options.AutomationName = "UiAutomator2";
+                    options.AddAdditionalAppiumOption("udid", nameDevice);
+                    var driver = new AndroidDriver(new Uri(url), options);
+                    try
+                    {
+                        if (checkBox_WebView.Checked)
+                        {
+                            driver.Context = driver.Contexts.First(context => context.StartsWith("WEBVIEW"));
+                        }
+                        File.WriteAllText(xmlPath, driver.PageSource);
+                        driver.GetScreenshot().SaveAsFile(pngPath);
+                    }
+                    finally
+                    {
+                        driver.Quit();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowError(ex);
+                return;
+            }
+            ShowScreens();
+            label_SaveInfo.Text = $"Saved {nameScreenXml}.xml and {nameScreenXml}.png ({status}, {connect})";
         }
 
         private void button_Search_Click(object sender, EventArgs e)
         {
             var textForSearch = textBox_Search.Text;
             var param = comboBox_Search.SelectedItem?.ToString(); 
+            List<XElement> found;
+            try
+            {
+                found = param == "xpath"
+                    ? xmlScreen.XPathSelectElements(textForSearch).ToList()
+                    : xmlScreen.Descendants().Where(element => element.Attributes().Any(attribute =>
+                        (param == "all" || attribute.Name.LocalName == param) && attribute.Value.Contains(textForSearch))).ToList();
+            }
+            catch (Exception ex)
+            {
+                ShowError(ex);
+                return;
+            }
+            foreach (var pair in treeNodes)
+            {
+                pair.Value.BackColor = found.Contains(pair.Key) ? Color.Yellow : Color.Empty;
+            }
+            label_Selected.Text = found.Count.ToString();
         }
 
         private void checkBox_FileName_CheckedChanged(object sender, EventArgs e)
         {
-           
+            // The file-name box is editable only while Set Name is checked. Otherwise it shows
+            // placeholder text.
+            if (checkBox_FileName.Checked)
+            {
+                textBox_FileName.Enabled = true;
+                textBox_FileName.Text = string.Empty;
+            }
+            else
+            {
+                textBox_FileName.Enabled = false;
+                textBox_FileName.Text = "Input Name Screen";
+            }
         }
 
         private void checkBox_WebView_CheckedChanged(object sender, EventArgs e)
@@ -117,7 +239,7 @@ namespace XpathAppHelper
 
         private void comboBox_ConnectMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            checkBox_WebView.Enabled = comboBox_ConnectMode.Text.ToLower() == "appium";
         }
 
         private void comboBox_Search_SelectedIndexChanged(object sender, EventArgs e)
@@ -152,7 +274,78 @@ namespace XpathAppHelper
                 // FocusedItem can be null even when an item is selected, so the name stays empty
                 // in that case.
                 if (listView_Files.FocusedItem != null) screenName = listView_Files.FocusedItem.Text;
+                try
+                {
+                    xmlScreen = XDocument.Load(Path.Combine(pathSave, screenName + ".xml"));
+                    treeNodes.Clear();
+                    treeView_Full.Nodes.Clear();
+                    treeView_Full.Nodes.Add(CreateTreeNode(xmlScreen.Root));
+                    treeView_Full.ExpandAll();
+                    pictureBox_Screen.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(Path.Combine(pathSave, screenName + ".png"))));
+                    label_FileImage.Text = screenName + ".png";
+                }
+                catch (Exception ex)
+                {
+                    ShowError(ex);
+                }
             }
+        }
+
+        private TreeNode CreateTreeNode(XElement element)
+        {
+            var treeNode = new TreeNode($"{element.Attribute("text")?.Value} {element.Name.LocalName}".Trim());
+            treeNode.Tag = element;
+            treeNodes[element] = treeNode;
+            foreach (var child in element.Elements())
+            {
+                treeNode.Nodes.Add(CreateTreeNode(child));
+            }
+            return treeNode;
+        }
+
+        private void ShowScreens()
+        {
+            listView_Files.Items.Clear();
+            foreach (var path in Directory.GetFiles(pathSave, "*.xml"))
+            {
+                listView_Files.Items.Add(Path.GetFileNameWithoutExtension(path));
+            }
+        }
+
+        private string RunAdb(string arguments)
+        {
+            var startInfo = new ProcessStartInfo("adb", arguments);
+            startInfo.UseShellExecute = false;
+            startInfo.CreateNoWindow = true;
+            startInfo.RedirectStandardOutput = true;
+            startInfo.RedirectStandardError = true;
+            using (var process = Process.Start(startInfo))
+            {
+                var output = process.StandardOutput.ReadToEnd();
+                var error = process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                if (process.ExitCode != 0)
+                {
+                    throw new Exception("adb " + arguments + ": " + error);
+                }
+                return output;
+            }
+        }
+
+        private void ShowError(Exception ex)
+        {
+            tabControl_Selected.SelectedTab = tabPage_XmlCode;
+            richTextBox_XmlNode.SelectionColor = Color.Red;
+            richTextBox_XmlNode.SelectionFont = new Font("Arial", 12, FontStyle.Regular);
+            richTextBox_XmlNode.AppendText("Проверьте настройку окружения и PATH" + Environment.NewLine);
+            richTextBox_XmlNode.AppendText(ex.Message + Environment.NewLine + ex.StackTrace + Environment.NewLine);
+            var mes = ex.Message;
+            var caption = "Ошибка! ";
+            var buttons = MessageBoxButtons.OK;
+            var icon = MessageBoxIcon.Error;
+            var defButton = MessageBoxDefaultButton.Button1;
+            var opt = MessageBoxOptions.DefaultDesktopOnly;
+            MessageBox.Show(mes, caption, buttons, icon, defButton, opt);
         }
 
         private void textBox_Search_TextChanged(object sender, EventArgs e)
@@ -169,6 +362,14 @@ namespace XpathAppHelper
             // Split always returns at least one element, so Last never throws. For "a b c" it
             // gives "c".
             var nameXmlNode = textSelectedNode.Split(' ').Last();
+            var element = (XElement)treeView_Full.SelectedNode.Tag;
+            dataGridView_Attributes.Rows.Clear();
+            foreach (var attribute in element.Attributes())
+            {
+                dataGridView_Attributes.Rows.Add("-", attribute.Name.LocalName, attribute.Value);
+            }
+            richTextBox_XmlNode.Clear();
+            richTextBox_XmlNode.AppendText(element.ToString());
         }
 
         private void XPath_Helper_Form_Load(object sender, EventArgs e)
@@ -193,28 +394,20 @@ namespace XpathAppHelper
             label_ResultDir.Text = screenPath; 
             // pathSave mirrors the label so the Directory dialog opens at the default folder.
             pathSave = label_ResultDir.Text;
+            ShowScreens();
 
             string[] nameDevices = null;
             // If this block throws, the error goes to the XmlCode tab and a message box. Load then
             // returns, skipping the rest of the setup below.
             try
             {
-                nameDevices = new string[] { "Выберите устройство" };
+                // "adb devices" lists each device as "SERIAL<tab>state" under its header line.
+                nameDevices = RunAdb("devices").Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Where(line => line.Contains("\t")).Select(line => line.Replace('\t', ' ')).ToArray();
             }
             catch (Exception ex)
             {
-                tabControl_Selected.SelectedTab = tabPage_XmlCode;
-                richTextBox_XmlNode.SelectionColor = Color.Red;
-                richTextBox_XmlNode.SelectionFont = new Font("Arial", 12, FontStyle.Regular);
-                richTextBox_XmlNode.AppendText("Проверьте настройку окружения и PATH" + Environment.NewLine);
-                richTextBox_XmlNode.AppendText(ex.Message + Environment.NewLine + ex.StackTrace + Environment.NewLine);
-                var mes = ex.Message;
-                var caption = "Ошибка! ";
-                var buttons = MessageBoxButtons.OK;
-                var icon = MessageBoxIcon.Error;
-                var defButton = MessageBoxDefaultButton.Button1;
-                var opt = MessageBoxOptions.DefaultDesktopOnly;
-                MessageBox.Show(mes, caption, buttons, icon, defButton, opt);
+                ShowError(ex);
                 return;
             }
 
@@ -236,18 +429,7 @@ namespace XpathAppHelper
                 comboBox_Devices.Items.Add("Выберите устройство");
                 comboBox_Devices.SelectedItem = "Выберите устройство";
             }
-            // The file-name box is editable only while Set Name is checked. Otherwise it shows
-            // placeholder text.
-            if (checkBox_FileName.Checked)
-            {
-                textBox_FileName.Enabled = true;
-                textBox_FileName.Text = string.Empty;
-            }
-            else
-            {
-                textBox_FileName.Enabled = false;
-                textBox_FileName.Text = "Input Name Screen";
-            }
+            checkBox_FileName_CheckedChanged(sender, e);
 
             // "xpath" is the mode that the axis buttons and a device change switch to. "all" is
             // selected as the default.
@@ -273,7 +455,7 @@ namespace XpathAppHelper
 
         private void button_CopyXPath_Click(object sender, EventArgs e)
         {
-            
+            Clipboard.SetText(dataGridView_XPath.CurrentRow.Cells[1].Value.ToString());
         }
 
         private void label_Selected_Click(object sender, EventArgs e)
@@ -290,6 +472,7 @@ namespace XpathAppHelper
             {
                 comboBox_Search.Text = "xpath";
             }
+            textBox_Search.Text += "/parent::*";
         }
 
         private void button_Following_Click(object sender, EventArgs e)
@@ -298,6 +481,7 @@ namespace XpathAppHelper
             {
                 comboBox_Search.Text = "xpath";
             }
+            textBox_Search.Text += "/following::*";
         }
 
         private void button_Preceding_Click(object sender, EventArgs e)
@@ -306,6 +490,7 @@ namespace XpathAppHelper
             {
                 comboBox_Search.Text = "xpath";
             }
+            textBox_Search.Text += "/preceding::*";
         }
 
         private void button_PSibling_Click(object sender, EventArgs e)
@@ -314,6 +499,7 @@ namespace XpathAppHelper
             {
                 comboBox_Search.Text = "xpath";
             }
+            textBox_Search.Text += "/preceding-sibling::*";
         }
 
         private void button_FSibling_Click(object sender, EventArgs e)
@@ -322,6 +508,7 @@ namespace XpathAppHelper
             {
                 comboBox_Search.Text = "xpath";
             }
+            textBox_Search.Text += "/following-sibling::*";
         }
 
         private void button_CopyToSearch_Click(object sender, EventArgs e)
@@ -330,6 +517,7 @@ namespace XpathAppHelper
             {
                 comboBox_Search.Text = "xpath";
             }
+            textBox_Search.Text = dataGridView_XPath.CurrentRow?.Cells[1].Value?.ToString();
         }
 
         private void pictureBox_Screen_Click(object sender, EventArgs e)
