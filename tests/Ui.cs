@@ -31,12 +31,11 @@ static class Ui
     /// <summary>A control or field of a form, by its name in the form's code.</summary>
     public static T Get<T>(object form, string name)
     {
-        var type = form.GetType();
-        while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+        FieldInfo field;
+        for (var type = form.GetType(); (field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)) == null; type = type.BaseType)
         {
-            type = type.BaseType;
         }
-        return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        return (T)field.GetValue(form);
     }
 
     public static string NewFolder()
@@ -44,6 +43,15 @@ static class Ui
         var path = Path.Combine(Path.GetTempPath(), "ui-test-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(path);
         return path;
+    }
+
+    /// <summary>A new folder holding one executable shell script, to put on PATH.</summary>
+    public static string Program(string name, string script)
+    {
+        var bin = NewFolder();
+        File.WriteAllText(Path.Combine(bin, name), "#!/bin/sh\n" + script + "\n");
+        Process.Start("chmod", "+x " + Path.Combine(bin, name)).WaitForExit();
+        return bin;
     }
 
     /// <summary>The texts of the message boxes that Run closed.</summary>

@@ -134,11 +134,9 @@ public class XpathHelperTests
     public void StartSelectsTheOnlyDeviceAndReportsAMissingAdb()
     {
         var path = Environment.GetEnvironmentVariable("PATH");
-        var bin = Ui.NewFolder();
+        var bin = Ui.Program("adb", "printf 'List of devices attached\\nSERIAL1\\tdevice\\n\\n'");
         try
         {
-            File.WriteAllText(Path.Combine(bin, "adb"), "#!/bin/sh\nprintf 'List of devices attached\\nSERIAL1\\tdevice\\n\\n'\n");
-            Process.Start("chmod", "+x " + Path.Combine(bin, "adb")).WaitForExit();
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             var devices = Get<ComboBox>(Start(), "comboBox_Devices");
             Assert.Equal(new[] { "SERIAL1 device" }, devices.Items.Cast<string>());

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -138,10 +137,8 @@ public class ZenvalorFormTests
     public void OpenDirectoryStartsTheFileBrowserWithTheFolder()
     {
         // A file browser of the test's own, that writes down what it was given.
-        var bin = Ui.NewFolder();
-        var given = Path.Combine(bin, "given.txt");
-        File.WriteAllText(Path.Combine(bin, "explorer.exe"), "#!/bin/sh\necho \"$*\" > " + given + "\n");
-        Process.Start("chmod", "+x " + Path.Combine(bin, "explorer.exe")).WaitForExit();
+        var given = Path.Combine(Ui.NewFolder(), "given.txt");
+        var bin = Ui.Program("explorer.exe", "echo \"$*\" > " + given);
         var path = Environment.GetEnvironmentVariable("PATH");
         Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
         try
