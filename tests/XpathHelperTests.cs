@@ -27,7 +27,7 @@ public class XpathHelperTests
     static XPath_Helper_Form Start()
     {
         var form = new XPath_Helper_Form();
-        form.Show();
+        Ui.Run(form.Show, Ui.Box);
         return form;
     }
 
@@ -63,7 +63,7 @@ public class XpathHelperTests
     {
         var item = Get<ListView>(form, "listView_Files").Items.Cast<ListViewItem>().Single(i => i.Text == screen);
         item.Focused = true;
-        item.Selected = true;
+        Ui.Run(() => item.Selected = true);
     }
 
     /// <summary>emulator-5554's login screen, saved by the helper and opened in its tree.</summary>
@@ -143,8 +143,7 @@ public class XpathHelperTests
             Assert.Equal(0, devices.SelectedIndex);
 
             Environment.SetEnvironmentVariable("PATH", Ui.NewFolder());
-            XPath_Helper_Form form = null;
-            Assert.Equal(1, Ui.Run(() => form = Start(), Ui.Box));
+            var form = Start();
             Assert.NotEmpty(Ui.Messages.Single());
             Assert.Contains("Проверьте настройку окружения и PATH", Get<RichTextBox>(form, "richTextBox_XmlNode").Text);
             Assert.Empty(Get<ComboBox>(form, "comboBox_Devices").Items);
