@@ -103,6 +103,19 @@ static class Ui
         return opened;
     }
 
+    /// <summary>Shows form as Run does, so that a message box from its Load is closed and kept in Messages.</summary>
+    public static T Show<T>(T form) where T : Form
+    {
+        Run(form.Show, Box);
+        return form;
+    }
+
+    /// <summary>Clicks one of form's buttons as Run does.</summary>
+    public static int Click(Form form, string button, params Action<Form>[] answers)
+    {
+        return Run(() => Get<Button>(form, button).PerformClick(), answers);
+    }
+
     /// <summary>Closes a message box and keeps its text in Messages.</summary>
     public static void Box(Form box)
     {

@@ -26,14 +26,7 @@ public class XpathHelperTests
 
     static XPath_Helper_Form Start()
     {
-        var form = new XPath_Helper_Form();
-        Ui.Run(form.Show, Ui.Box);
-        return form;
-    }
-
-    static int Click(Form form, string button, params Action<Form>[] answers)
-    {
-        return Ui.Run(() => Get<Button>(form, button).PerformClick(), answers);
+        return Ui.Show(new XPath_Helper_Form());
     }
 
     /// <summary>The helper connected to a device, saving into a new folder.</summary>
@@ -41,9 +34,9 @@ public class XpathHelperTests
     {
         var form = Start();
         folder = Ui.NewFolder();
-        Click(form, "button_ResultDir", Ui.Folder(folder));
+        Ui.Click(form, "button_ResultDir", Ui.Folder(folder));
         Get<ComboBox>(form, "comboBox_Devices").SelectedItem = device + " device";
-        Click(form, "button_Connect");
+        Ui.Click(form, "button_Connect");
         return form;
     }
 
@@ -51,7 +44,7 @@ public class XpathHelperTests
     {
         Get<CheckBox>(form, "checkBox_FileName").Checked = true;
         Get<TextBox>(form, "textBox_FileName").Text = name;
-        Click(form, "button_Save");
+        Ui.Click(form, "button_Save");
     }
 
     static string[] Screens(Form form)
@@ -97,7 +90,7 @@ public class XpathHelperTests
     {
         Get<ComboBox>(form, "comboBox_Search").SelectedItem = mode;
         Get<TextBox>(form, "textBox_Search").Text = text;
-        Click(form, "button_Search", Ui.Box);
+        Ui.Click(form, "button_Search", Ui.Box);
         return Get<Label>(form, "label_Selected").Text;
     }
 
@@ -158,12 +151,12 @@ public class XpathHelperTests
     public void ConnectRefusesThePlaceholderAndAcceptsADevice()
     {
         var form = Start();
-        Assert.Equal(1, Click(form, "button_Connect", Ui.Box));
+        Assert.Equal(1, Ui.Click(form, "button_Connect", Ui.Box));
         Assert.StartsWith("Выберите устройство из списка.", Ui.Messages.Single());
         Assert.False(Get<Button>(form, "button_Save").Enabled);
 
         Get<ComboBox>(form, "comboBox_Devices").SelectedItem = "emulator-5556 device";
-        Assert.Equal(0, Click(form, "button_Connect"));
+        Assert.Equal(0, Ui.Click(form, "button_Connect"));
         Assert.True(Get<Button>(form, "button_Save").Enabled);
         Assert.Contains("emulator-5556", Get<Label>(form, "label_ConnectStatus").Text);
     }
@@ -174,7 +167,7 @@ public class XpathHelperTests
         var folder = Ui.NewFolder();
         File.WriteAllText(Path.Combine(folder, "first.xml"), "<hierarchy />");
         var form = Start();
-        Click(form, "button_ResultDir", Ui.Folder(folder));
+        Ui.Click(form, "button_ResultDir", Ui.Folder(folder));
         Assert.Equal(folder, Get<Label>(form, "label_ResultDir").Text);
         Assert.Equal(new[] { "first" }, Screens(form));
     }
@@ -194,7 +187,7 @@ public class XpathHelperTests
 
         // Without Set Name the screen is named by the time.
         Get<CheckBox>(form, "checkBox_FileName").Checked = false;
-        Click(form, "button_Save");
+        Ui.Click(form, "button_Save");
         var stamped = Screens(form).Single(name => name != "news");
         Assert.Matches(@"^\d{4}-\d\d-\d\d_\d\d-\d\d-\d\d$", stamped);
         Assert.True(File.Exists(Path.Combine(folder, stamped + ".png")));
@@ -244,13 +237,13 @@ public class XpathHelperTests
         var form = LoginScreen();
         var xpaths = Get<DataGridView>(form, "dataGridView_XPath");
         Select(form, "OK android.widget.Button");
-        Click(form, "button_CreateXpath");
+        Ui.Click(form, "button_CreateXpath");
         SetParam(form, "text", "and");
         SetParam(form, "resource-id", "contains");
-        Click(form, "button_CreateXpath");
+        Ui.Click(form, "button_CreateXpath");
         Select(form, "android.widget.EditText");
         SetParam(form, "content-desc", "*");
-        Click(form, "button_CreateXpath");
+        Ui.Click(form, "button_CreateXpath");
 
         Assert.Equal(new[]
         {
@@ -286,23 +279,23 @@ public class XpathHelperTests
         var form = LoginScreen();
         Select(form, "OK android.widget.Button");
         SetParam(form, "text", "and");
-        Click(form, "button_CreateXpath");
+        Ui.Click(form, "button_CreateXpath");
         var xpath = "//android.widget.Button[@text='OK']";
 
-        Click(form, "button_CopyToSearch");
+        Ui.Click(form, "button_CopyToSearch");
         Assert.Equal(xpath, Get<TextBox>(form, "textBox_Search").Text);
-        Click(form, "button_Parent");
+        Ui.Click(form, "button_Parent");
         Assert.Equal("xpath", Get<ComboBox>(form, "comboBox_Search").Text);
-        Click(form, "button_Search");
+        Ui.Click(form, "button_Search");
         Assert.Equal(new[] { "android.widget.LinearLayout" }, Highlighted(form));
 
-        Click(form, "button_Following");
-        Click(form, "button_FSibling");
-        Click(form, "button_Preceding");
-        Click(form, "button_PSibling");
+        Ui.Click(form, "button_Following");
+        Ui.Click(form, "button_FSibling");
+        Ui.Click(form, "button_Preceding");
+        Ui.Click(form, "button_PSibling");
         Assert.Equal(xpath + "/parent::*/following::*/following-sibling::*/preceding::*/preceding-sibling::*", Get<TextBox>(form, "textBox_Search").Text);
 
-        Click(form, "button_CopyXPath");
+        Ui.Click(form, "button_CopyXPath");
         Assert.Equal(xpath, Clipboard.GetText());
     }
 
@@ -331,7 +324,7 @@ public class XpathHelperTests
         {
             SaveAs(form, "login");
             Get<ComboBox>(form, "comboBox_Devices").SelectedItem = "emulator-5556 device";
-            Click(form, "button_Connect");
+            Ui.Click(form, "button_Connect");
             SaveAs(form, "news");
             Get<CheckBox>(form, "checkBox_WebView").Checked = true;
             SaveAs(form, "web");
@@ -355,7 +348,7 @@ public class XpathHelperTests
     {
         var form = Connected("emulator-5554", out var folder);
         Get<ComboBox>(form, "comboBox_ConnectMode").SelectedItem = "APPIUM";
-        Assert.Equal(1, Click(form, "button_Save", Ui.Box));
+        Assert.Equal(1, Ui.Click(form, "button_Save", Ui.Box));
         Assert.Contains("Проверьте настройку окружения и PATH", Get<RichTextBox>(form, "richTextBox_XmlNode").Text);
         Assert.Empty(Directory.GetFiles(folder));
     }

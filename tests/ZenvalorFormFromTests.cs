@@ -113,14 +113,7 @@ namespace Sample
 
     static ZenvalorFormFrom.Form1 Start()
     {
-        var form = new ZenvalorFormFrom.Form1();
-        form.Show();
-        return form;
-    }
-
-    static void Click(Form form, string button, params Action<Form>[] answers)
-    {
-        Ui.Run(() => Ui.Get<Button>(form, button).PerformClick(), answers);
+        return Ui.Show(new ZenvalorFormFrom.Form1());
     }
 
     [Fact]
@@ -129,7 +122,7 @@ namespace Sample
         var dir = LoginFormFolder();
         var form = Start();
 
-        Click(form, "button_Form", Ui.Folder(dir));
+        Ui.Click(form, "button_Form", Ui.Folder(dir));
 
         var snippet = File.ReadAllText(Path.Combine(dir, Snippet));
         var lines = snippet.Split('\n').Select(line => line.Trim()).ToList();
@@ -155,12 +148,12 @@ namespace Sample
     {
         var form = Start();
         var empty = Ui.NewFolder();
-        Click(form, "button_Form", Ui.Folder(empty), Ui.Box);
+        Ui.Click(form, "button_Form", Ui.Folder(empty), Ui.Box);
         Assert.Equal("Нет файла с формой. Выберите папку с файлом формы.", Ui.Messages.Single());
 
         var two = LoginFormFolder();
         File.Copy(Path.Combine(two, "Login_Form.cs"), Path.Combine(two, "Other_Form.cs"));
-        Click(form, "button_Form", Ui.Folder(two), Ui.Box);
+        Ui.Click(form, "button_Form", Ui.Folder(two), Ui.Box);
         Assert.Equal("Много файлов с формой. Выберите папку с одним файлом формы.", Ui.Messages.Single());
 
         Assert.Equal("Выберите папку с формой", Ui.Get<Label>(form, "label_Info").Text);
@@ -178,7 +171,7 @@ namespace Sample
         try
         {
             // A cancelled dialog keeps the working directory.
-            Click(form, "button_Form", Ui.Folder(null));
+            Ui.Click(form, "button_Form", Ui.Folder(null));
         }
         finally
         {
@@ -186,7 +179,7 @@ namespace Sample
         }
         File.Delete(Path.Combine(dir, Snippet));
 
-        Click(form, "button_Start");
+        Ui.Click(form, "button_Start");
 
         Assert.True(File.Exists(Path.Combine(dir, Snippet)));
     }
@@ -196,7 +189,7 @@ namespace Sample
     {
         var dir = LoginFormFolder();
         var form = Start();
-        Click(form, "button_Form", Ui.Folder(dir));
+        Ui.Click(form, "button_Form", Ui.Folder(dir));
         var source = "using System;\n" +
             "public class Project { public string Directory = \"\"; public void SendWarningToLog(string text, bool show) { } }\n" +
             "public static class Snippet { public static void Run(Project project) {\n" +
