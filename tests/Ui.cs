@@ -116,6 +116,21 @@ static class Ui
         return Run(() => Get<Button>(form, button).PerformClick(), answers);
     }
 
+    /// <summary>
+    /// Disposes the forms that a test left open and runs the finalizers of what they held while the
+    /// test thread waits: under Mono, a Font finalized while fontconfig is in use elsewhere (or at
+    /// the process's exit) frees its memory twice, and the crash can hang the run.
+    /// </summary>
+    public static void DisposeForms()
+    {
+        foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+        {
+            form.Dispose();
+        }
+        GC.Collect();
+        GC.WaitForPendingFinalizers();
+    }
+
     /// <summary>Closes a message box and keeps its text in Messages.</summary>
     public static void Box(Form box)
     {

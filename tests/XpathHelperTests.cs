@@ -10,8 +10,13 @@ using System.Xml.Linq;
 using Xunit;
 using XpathAppHelper;
 
-public class XpathHelperTests
+public class XpathHelperTests : IDisposable
 {
+    public void Dispose()
+    {
+        Ui.DisposeForms();
+    }
+
     const string Placeholder = "Выберите устройство";
 
     static XpathHelperTests()
@@ -181,7 +186,10 @@ public class XpathHelperTests
         var dump = XDocument.Load(Path.Combine(folder, "news.xml"));
         Assert.Empty(dump.Descendants("node"));
         Assert.Equal(new[] { "Back", "Refresh" }, dump.Descendants("android.widget.Button").Select(button => (string)button.Attribute("text")));
-        Assert.Equal(new Size(270, 480), Image.FromFile(Path.Combine(folder, "news.png")).Size);
+        using (var image = Image.FromFile(Path.Combine(folder, "news.png")))
+        {
+            Assert.Equal(new Size(270, 480), image.Size);
+        }
         Assert.Equal(new[] { "news" }, Screens(form));
         Assert.Contains("news.xml", Get<Label>(form, "label_SaveInfo").Text);
 
@@ -337,7 +345,10 @@ public class XpathHelperTests
         Assert.Equal("OK", (string)XDocument.Load(Path.Combine(folder, "login.xml")).Descendants("android.widget.Button").First().Attribute("text"));
         Assert.Equal("Refresh", (string)XDocument.Load(Path.Combine(folder, "news.xml")).Descendants("android.widget.Button").Last().Attribute("text"));
         Assert.Equal("Latest news", XDocument.Load(Path.Combine(folder, "web.xml")).Descendants("h1").Single().Value);
-        Assert.Equal(new Size(270, 480), Image.FromFile(Path.Combine(folder, "web.png")).Size);
+        using (var image = Image.FromFile(Path.Combine(folder, "web.png")))
+        {
+            Assert.Equal(new Size(270, 480), image.Size);
+        }
 
         mode.SelectedItem = "ADB";
         Assert.False(Get<CheckBox>(form, "checkBox_WebView").Enabled);

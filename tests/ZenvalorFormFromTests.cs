@@ -6,8 +6,13 @@ using System.Windows.Forms;
 using Microsoft.CSharp;
 using Xunit;
 
-public class ZenvalorFormFromTests
+public class ZenvalorFormFromTests : IDisposable
 {
+    public void Dispose()
+    {
+        Ui.DisposeForms();
+    }
+
     const string Snippet = "Login_Form_Форма_для_Zenvalor.txt";
 
     /// <summary>A folder holding a small form as Visual Studio writes it, with CRLF line ends.</summary>

@@ -6,8 +6,13 @@ using System.Windows.Forms;
 using CyveVo;
 using Xunit;
 
-public class ZenvalorFormTests
+public class ZenvalorFormTests : IDisposable
 {
+    public void Dispose()
+    {
+        Ui.DisposeForms();
+    }
+
     [Fact]
     public void BuildsAndShowsAWindow()
     {
