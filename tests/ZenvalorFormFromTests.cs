@@ -16,7 +16,7 @@ public class ZenvalorFormFromTests : IDisposable
     const string Snippet = "Login_Form_Форма_для_Zenvalor.txt";
 
     /// <summary>A folder holding a small form as Visual Studio writes it, with CRLF line ends.</summary>
-    static string LoginFormFolder()
+    static string LoginFormFolder(string helper = "")
     {
         var dir = Ui.NewFolder();
         Write(dir, "Login_Form.cs", @"using System;
@@ -48,10 +48,10 @@ namespace Sample
         /// </summary>
         private void Login_Form_Load(object sender, EventArgs e)
         {
-            attempts--;
+            attempts = attempts < 1 ? 0 : attempts - 1;
             textBox_User.Text = ""attempts "" + attempts;
         }
-    }
+" + helper + @"    }
 }
 ");
         Write(dir, "Login_Form.Designer.cs", @"namespace Sample
@@ -67,7 +67,12 @@ namespace Sample
             this.button_Ok = new System.Windows.Forms.Button();
             this.textBox_User = new System.Windows.Forms.TextBox();
             this.label_Status = new System.Windows.Forms.Label();
+            this.checkBox_Form = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
+            // 
+            // checkBox_Form
+            // 
+            this.checkBox_Form.Location = new System.Drawing.Point(100, 10);
             // 
             // button_Ok
             // 
@@ -104,6 +109,7 @@ namespace Sample
         private System.Windows.Forms.Button button_Ok;
         private System.Windows.Forms.TextBox textBox_User;
         private System.Windows.Forms.Label label_Status;
+        private System.Windows.Forms.CheckBox checkBox_Form;
     }
 }
 ");
@@ -124,7 +130,7 @@ namespace Sample
     [Fact]
     public void FormDirectoryConvertsTheFormIntoASnippet()
     {
-        var dir = LoginFormFolder();
+        var dir = LoginFormFolder("\n        private bool IsEmpty(string text)\n        {\n            return text.Length == 0;\n        }\n");
         var form = Start();
 
         Ui.Click(form, "button_Form", Ui.Folder(dir));
@@ -136,12 +142,16 @@ namespace Sample
         Assert.Contains("CyveVo.ZenvalorForm ZF = new CyveVo.ZenvalorForm(myForm, x, y, width, heigth);", lines);
         Assert.Contains("System.Windows.Forms.Button button_Ok = ZF.AddButton();", lines);
         Assert.Contains("System.Windows.Forms.TextBox textBox_User = ZF.AddTextBox();", lines);
+        // A control whose name holds "_Form" comes before the form's own section.
+        Assert.Contains("checkBox_Form.Location = new System.Drawing.Point(100, 10);", lines);
         Assert.Contains("button_Ok.Location = new System.Drawing.Point(10, 40);", lines);
         Assert.Contains("// button_Ok.Click += new System.EventHandler(button_Ok_Click);", lines);
         Assert.Contains("ZF.zForm.Controls.Add(label_Status);", lines);
         Assert.Contains("ZF.zForm.Text = \"Login\";", lines);
         Assert.Contains("button_Ok.Click  += delegate (object sender, EventArgs e)", lines);
         Assert.Contains("ZF.zForm.Load  += delegate (object sender, EventArgs e)", lines);
+        // A helper method is a local function, not an event; the delegate before it is ended.
+        Assert.Equal("};", lines[lines.IndexOf("bool IsEmpty(string text)") - 1]);
         Assert.Equal("ZF.ShowForm();", lines.Last());
         Assert.Equal("Результат в 'Форма_для_Zenvalor.txt'", Ui.Get<Label>(form, "label_Info").Text);
         Assert.Equal("Скопировано в буфер", Ui.Get<Label>(form, "label_buffer").Text);

@@ -30,6 +30,7 @@ namespace ZenvalorFormFrom
             {
                 pathDir = FBD.SelectedPath;
             }
+            FBD.Dispose();
 
             // Exactly one "*Form.cs" file in the folder is required. "Form.Designer.cs" ends in
             // "Designer.cs", so it is not counted.
@@ -115,10 +116,9 @@ namespace ZenvalorFormFrom
                         continue;
                     }
 
-                    var tempLine = line.Replace("public", string.Empty).
-                        Replace("private", string.Empty).
-                        Replace("protected", string.Empty).
-                        Replace("internal", string.Empty).Trim();
+                    // Only the leading modifier words are removed, not the same letters inside a
+                    // name or value.
+                    var tempLine = Regex.Replace(line.Trim(), @"^((public|private|protected|internal)\s+)+", string.Empty).Trim();
 
                     // Expects "type name;" or "type name = value;" with single spaces once
                     // modifiers are removed; "int count = 5;" gives type int, name count and value
@@ -239,16 +239,17 @@ namespace ZenvalorFormFrom
                         continue;
                     }
 
-                    // Every non-comment line after the first line containing "_Form" is prefixed
-                    // with "ZF.zForm.", so this relies on the form's own section coming last in
-                    // the designer code; "ClientSize = ..." becomes "ZF.zForm.ClientSize = ...".
+                    // Every non-comment line after the form's own section header ("// " and the
+                    // form's name) is prefixed with "ZF.zForm.", so this relies on the form's own
+                    // section coming last in the designer code; "ClientSize = ..." becomes
+                    // "ZF.zForm.ClientSize = ...".
                     if (isBlockStart && !resultLine.StartsWith("//"))
                     {
                         resultLine = "ZF.zForm." + resultLine;
                     }
                     else
                     {
-                        if (resultLine.Contains("_Form"))
+                        if (resultLine == "// " + designerPrefix)
                         {
                             isBlockStart = true;
                         }
@@ -271,10 +272,23 @@ namespace ZenvalorFormFrom
                 {
                     resultLine = line;
 
-                    // Skips lines holding "<", such as XML doc tags.
-                    if (line.Contains("<"))
+                    // Skips XML doc tag lines such as "/// <summary>"; a "<" in code is kept.
+                    if (line.Trim().StartsWith("/// <"))
                     {
                         continue;
+                    }
+
+                    // A member that follows the previous one's closing brace with no "/// " line
+                    // between ends the previous delegate assignment there.
+                    if (line.Trim().StartsWith("private") && resultList.Last().Trim() == "}")
+                    {
+                        resultList[resultList.Count - 1] += ";";
+                    }
+
+                    // A helper method that is not a handler becomes a local function of the snippet.
+                    if (resultLine.Trim().StartsWith("private") && !resultLine.Contains("(object sender"))
+                    {
+                        resultLine = resultLine.Replace("private ", string.Empty);
                     }
 
                     // A handler signature becomes an event subscription, with the text after the
