@@ -167,7 +167,7 @@ public class ZenvalorFormTests : IDisposable
         var ZF = new ZenvalorForm();
         string[] groups = null;
         GroupBox box = null;
-        var opened = Ui.Run(() => box = ZF.AddGroupBox(0, 0, 100, 100), window =>
+        var opened = Ui.Run(() => box = ZF.AddGroupBox(10, 20, 300, 150), window =>
         {
             groups = window.Controls.OfType<GroupBox>().Select(group => group.Text + " " + group.Controls.OfType<RadioButton>().Count()).ToArray();
             window.Close();
@@ -175,7 +175,9 @@ public class ZenvalorFormTests : IDisposable
         Assert.Equal(1, opened);
         Assert.Equal(new[] { "Цвет котика 4", "Размер котика 4" }, groups);
         Assert.Equal("Цвет котика", box.Text);
-        Assert.Null(box.Parent?.Parent);
+        // The first box is placed on the wrapped window, where it was asked for.
+        Assert.Same(ZF.zForm, box.Parent);
+        Assert.Equal(new Rectangle(10, 20, 300, 150), box.Bounds);
         ZF.Dispose();
     }
 }

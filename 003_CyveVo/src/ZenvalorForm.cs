@@ -156,6 +156,8 @@ namespace CyveVo
             CheckBox myCheckBox = new CheckBox();
             myCheckBox.Text = text;
             myCheckBox.Location = new Point(x, y);
+            myCheckBox.Width = width;
+            myCheckBox.Height = heigth;
             myCheckBox.Checked = checkstatus;
             zForm.Controls.Add(myCheckBox);
             return myCheckBox;
@@ -173,7 +175,7 @@ namespace CyveVo
         }
         /// <summary>
         /// This opens its own separate modal window and returns only after the user closes it. The
-        /// box it returns does not belong to zForm.
+        /// box it returns is then moved onto zForm at x, y with the given size.
         /// </summary>
         public GroupBox AddGroupBox(int x, int y, int width, int heigth)
         {
@@ -260,6 +262,10 @@ namespace CyveVo
 
                 }
             }
+            box.Location = new Point(x, y);
+            box.Size = new Size(width, heigth);
+            zForm.Controls.Add(box);
+            myForm2.Dispose();
             return box;
         }
         public ListBox AddListBox(int x, int y, int width, int heigth)
@@ -494,6 +500,7 @@ namespace CyveVo
         {
             TableLayoutPanel table = new TableLayoutPanel();
             int colCount = paramPanel.ColCount;
+            table.ColumnCount = colCount;
             for (int i = 0; i < colCount; i++)
             {
                 table.ColumnStyles.Add(new ColumnStyle());
