@@ -197,13 +197,13 @@ namespace ZenvalorFormFrom
                 string[] elementObjArray = elementObjText.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                 foreach (var line in elementObjArray)
                 {
-                    var tLine = line.Trim();
-                    var tLineArray = tLine.Split(new[] { ' ' });
+                    var fieldLine = line.Trim();
+                    var fieldWords = fieldLine.Split(new[] { ' ' });
 
-                    var localValue = tLineArray.Last().Trim(';');
+                    var localValue = fieldWords.Last().Trim(';');
                     // "private System.Windows.Forms.Button button_Form;" gives
                     // "System.Windows.Forms.Button button_Form = ZF.AddButton();".
-                    var typeValue = tLineArray[1].Split(new[] { '.' }).Last();
+                    var typeValue = fieldWords[1].Split(new[] { '.' }).Last();
 
                     resultLine = $"System.Windows.Forms.{typeValue} {localValue} = ZF.Add{typeValue}();";
 
@@ -261,14 +261,14 @@ namespace ZenvalorFormFrom
 
 
                 // 5. Эвенты формы
-                string paraamEventsPattern = @"(?<=InitializeComponent\(\);)[\w\W]*(?=})";
-                string paraamEventsText = new Regex(paraamEventsPattern).Match(formCommon).Value.Trim().Trim('}').Trim();
+                string formEventsPattern = @"(?<=InitializeComponent\(\);)[\w\W]*(?=})";
+                string formEventsText = new Regex(formEventsPattern).Match(formCommon).Value.Trim().Trim('}').Trim();
 
                 resultList.Add(Environment.NewLine + "// Список эвентов формы");
 
-                string[] paraamEventsArray = paraamEventsText.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] formEventsArray = formEventsText.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-                foreach (var line in paraamEventsArray)
+                foreach (var line in formEventsArray)
                 {
                     resultLine = line;
 
@@ -299,18 +299,18 @@ namespace ZenvalorFormFrom
                     {
                         resultLine = resultLine.Replace("private void ", string.Empty);
 
-                        string[] tLine = resultLine.Split(new char[] { '(' });
+                        string[] headerParts = resultLine.Split(new char[] { '(' });
 
-                        var tt = tLine[0];
+                        var memberName = headerParts[0];
 
-                        var tttt = tt.Split(new char[] { '_' }).ToList();
+                        var nameParts = memberName.Split(new char[] { '_' }).ToList();
 
-                        int lastIndex = tttt.Count - 1;
-                        string funcName = tttt[lastIndex];
-                        tttt.RemoveAt(lastIndex);
-                        tt = string.Join("_", tttt);
+                        int lastIndex = nameParts.Count - 1;
+                        string eventName = nameParts[lastIndex];
+                        nameParts.RemoveAt(lastIndex);
+                        memberName = string.Join("_", nameParts);
 
-                        resultLine = $"{tt}.{funcName} ({tLine[1]}";
+                        resultLine = $"{memberName}.{eventName} ({headerParts[1]}";
 
                         // Handlers on the form itself are named after the form file, such as
                         // "LoginForm_Load", so that prefix is mapped to the generated form object.
@@ -326,18 +326,18 @@ namespace ZenvalorFormFrom
                     }
                     else
                     {
-                        string tLine = null;
+                        string lineStart = null;
                         
                         if (resultLine.Trim().Length > 4)
                         {
-                            tLine = resultLine.Trim().Substring(0, 4);
+                            lineStart = resultLine.Trim().Substring(0, 4);
                         }
 
                         // A "/// " line marks the next handler, so a ";" is put before it to end
                         // the previous delegate assignment.
-                        if (tLine == "/// " || !resultLine.Trim().StartsWith("//"))
+                        if (lineStart == "/// " || !resultLine.Trim().StartsWith("//"))
                         {
-                            if (tLine == "/// ")
+                            if (lineStart == "/// ")
                             {
                                 resultLine = ";" + Environment.NewLine + resultLine;
                             }
@@ -355,15 +355,15 @@ namespace ZenvalorFormFrom
                 sb.Append("}");
                 sb.Append(Environment.NewLine);
                 sb.Append(";");
-                string tempLast = sb.ToString();
+                string braceAndSemicolon = sb.ToString();
 
                 // Folds each "}" followed by a lone ";" line into "};", so every delegate body
                 // ends as one statement.
-                var resultString = string.Join(Environment.NewLine, resultList).Replace(tempLast, "};" + Environment.NewLine);
+                var resultString = string.Join(Environment.NewLine, resultList).Replace(braceAndSemicolon, "};" + Environment.NewLine);
 
-                var fileName1 = designerPrefix + "_Форма_для_Zenvalor.txt";
+                var resultFileName = designerPrefix + "_Форма_для_Zenvalor.txt";
 
-                var resultPath = Path.Combine(pathDir, fileName1);
+                var resultPath = Path.Combine(pathDir, resultFileName);
                 File.WriteAllText(resultPath, resultString);
 
                 label_Info.Text = "Результат в 'Форма_для_Zenvalor.txt'";
