@@ -506,8 +506,8 @@ namespace CyveVo
                 table.ColumnStyles.Add(new ColumnStyle());
             }
 
-            ParamLocationControl[] names = paramPanel.ParamControl;
-            foreach (var item in names)
+            ParamLocationControl[] paramControls = paramPanel.ParamControl;
+            foreach (var item in paramControls)
             {
                 // Placing a control here fixes its cell before RowCount is set below. If a row
                 // index is at or beyond the RowParam length, the table may grow past the declared
@@ -563,9 +563,9 @@ namespace CyveVo
         }
         public TreeView AddTreeView()
         {
-            TreeView tableView = new TreeView();
-            zForm.Controls.Add(tableView);
-            return tableView;
+            TreeView treeView = new TreeView();
+            zForm.Controls.Add(treeView);
+            return treeView;
         }
         public RichTextBox AddRichTextBox()
         {
