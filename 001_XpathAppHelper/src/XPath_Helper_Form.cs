@@ -71,10 +71,10 @@ namespace XpathAppHelper
             var conditions = new List<string>();
             foreach (DataGridViewRow row in dataGridView_Attributes.Rows)
             {
-                var name = row.Cells[1].Value;
-                var value = row.Cells[2].Value;
+                var name = row.Cells[Col_AttrName.Index].Value;
+                var value = row.Cells[Col_AttrValue.Index].Value;
                 // "-" leaves the attribute out; "*" also puts * in place of the element name.
-                switch (row.Cells[0].Value?.ToString())
+                switch (row.Cells[Col_AttrParam.Index].Value?.ToString())
                 {
                     case "and":
                         conditions.Add($"@{name}='{value}'");
@@ -455,7 +455,7 @@ namespace XpathAppHelper
 
         private void button_CopyXPath_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(dataGridView_XPath.CurrentRow.Cells[1].Value.ToString());
+            Clipboard.SetText(dataGridView_XPath.CurrentRow.Cells[Col_XPathValue.Index].Value.ToString());
         }
 
         private void label_Selected_Click(object sender, EventArgs e)
@@ -517,7 +517,7 @@ namespace XpathAppHelper
             {
                 comboBox_Search.Text = "xpath";
             }
-            textBox_Search.Text = dataGridView_XPath.CurrentRow?.Cells[1].Value?.ToString();
+            textBox_Search.Text = dataGridView_XPath.CurrentRow?.Cells[Col_XPathValue.Index].Value?.ToString();
         }
 
         private void pictureBox_Screen_Click(object sender, EventArgs e)
