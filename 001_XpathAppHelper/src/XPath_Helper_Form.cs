@@ -33,7 +33,6 @@ namespace XpathAppHelper
 
         private void button_Connect_Click(object sender, EventArgs e)
         {
-            var connect = comboBox_ConnectMode.Text.ToLower();
             // With nothing selected, ?. yields null before Trim runs, so the IsNullOrEmpty check
             // catches it.
             nameDevice = comboBox_Devices.SelectedItem?.ToString().Trim();
@@ -358,10 +357,6 @@ namespace XpathAppHelper
 
         private void treeView_Full_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            var textSelectedNode = treeView_Full.SelectedNode.Text;
-            // Split always returns at least one element, so Last never throws. For "a b c" it
-            // gives "c".
-            var nameXmlNode = textSelectedNode.Split(' ').Last();
             var element = (XElement)treeView_Full.SelectedNode.Tag;
             dataGridView_Attributes.Rows.Clear();
             foreach (var attribute in element.Attributes())
